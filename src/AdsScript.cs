@@ -40,6 +40,9 @@ private InterstitialAd interstitial;
 		 request = new AdRequest.Builder().AddTestDevice("YOUR_TEST_DEVICE_ID").Build();
 		 interstitial.LoadAd(request);
          interstitial.AdLoaded += Handleadloaded;
+		 request1 = new AdRequest.Builder().AddTestDevice("YOUR_TEST_DEVICE_ID").Build();
+		 BannerAd = new BannerView("YOUR_BANNER_AD_UNIT_ID", AdSize.Banner, AdPosition.Bottom);
+		 BannerAd.LoadAd(request1);
 	}
 	public void ShowBanner ()
 	{

@@ -5,6 +5,10 @@ public class Tutorial : MonoBehaviour {
 
 	public GameObject[] tutorialObjects;
 
+	void Start(){
+		InitTutorial();
+	}
+
 	IEnumerator StartTutorial(){
 
 		ShowHide(true);

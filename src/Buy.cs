@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Buy : MonoBehaviour {
+
+	public void OnHide() {
+		gameObject.SetActive(false);
+	}
+}

@@ -1,0 +1,4 @@
+public class GameServiceLeaderboards {
+
+	public enum LeaderboardsType { SCORE, SPEED }
+}

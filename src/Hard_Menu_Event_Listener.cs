@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class Hard_Menu_Event_Listener : MonoBehaviour {
+
+	public abstract void OnUpdate();
+}

@@ -1,0 +1,5 @@
+public class LevelsManager {
+
+	public static int currentEndlessLevelId;
+	public static Level currentLevel;
+}

@@ -1,0 +1,1 @@
+public enum WatchVideoButton { HEALTH, FUEL_UP, CASH, NITRO, SHIELD }
