@@ -50,6 +50,7 @@ private InterstitialAd interstitial;
 	}
 	public void RequestInterstetials()
 	{
+		interstitial.Destroy();
 		#if UNITY_ANDROID
 		   interstitial = new InterstitialAd("YOUR_ANDROID_INTERSTITIAL_AD_UNIT_ID");
         #elif UNITY_IPHONE
@@ -63,7 +64,7 @@ private InterstitialAd interstitial;
 	}
     public void Handleadloaded(object sender,System.EventArgs arg)
     {
-        loaded = false;
+        loaded = true;
         
     }
 	public void showinterstitial()
@@ -81,6 +82,7 @@ private InterstitialAd interstitial;
 	void OnDestroy()
 	{
         print("banner destroyed");
+        BannerAd.Destroy();
         interstitial.Destroy();
 	}
 }

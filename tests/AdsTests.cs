@@ -16,9 +16,11 @@ public class AdsTests : SceneTest
 		Assert.Equal(new[] {
 			"InterstitialAd unexpected_platform: load, test devices YOUR_TEST_DEVICE_ID",
 			"BannerView YOUR_BANNER_AD_UNIT_ID Banner at Bottom: load, test devices YOUR_TEST_DEVICE_ID",
+			"InterstitialAd unexpected_platform: destroy",
 			"InterstitialAd unexpected_platform: load, test devices YOUR_TEST_DEVICE_ID",
 			"InterstitialAd unexpected_platform: show",
 			"BannerView YOUR_BANNER_AD_UNIT_ID Banner at Bottom: show",
+			"BannerView YOUR_BANNER_AD_UNIT_ID Banner at Bottom: destroy",
 			"InterstitialAd unexpected_platform: destroy" },
 			log.ToString().Split('\n').Where(l => l.StartsWith("Interstitial") || l.StartsWith("Banner")));
 	}
